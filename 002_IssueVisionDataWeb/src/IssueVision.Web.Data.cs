@@ -14,6 +14,889 @@ namespace IssueVision.Data.Web
     
     
     /// <summary>
+    /// The 'Attribute' entity class.
+    /// </summary>
+    [DataContract(Namespace="http://schemas.datacontract.org/2004/07/IssueVision.Data.Web")]
+    public sealed partial class Attribute : Entity
+    {
+        
+        private long _attributeID;
+        
+        private string _attributeName;
+        
+        private long _issueID;
+        
+        private string _value;
+        
+        #region Extensibility Method Definitions
+        
+        /// <summary>
+        /// This method is invoked from the constructor once initialization is complete and
+        /// can be used for further object setup.
+        /// </summary>
+        partial void OnCreated();
+        partial void OnAttributeIDChanging(long value);
+        partial void OnAttributeIDChanged();
+        partial void OnAttributeNameChanging(string value);
+        partial void OnAttributeNameChanged();
+        partial void OnIssueIDChanging(long value);
+        partial void OnIssueIDChanged();
+        partial void OnValueChanging(string value);
+        partial void OnValueChanged();
+        #endregion
+        
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Attribute"/> class.
+        /// </summary>
+        public Attribute()
+        {
+            this.OnCreated();
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'AttributeID' value.
+        /// </summary>
+        [DataMember()]
+        [Key()]
+        [RoundtripOriginal()]
+        [Editable(false, AllowInitialValue=true)]
+        public long AttributeID
+        {
+            get
+            {
+                return this._attributeID;
+            }
+            set
+            {
+                if ((this._attributeID != value))
+                {
+                    this.OnAttributeIDChanging(value);
+                    this.ValidateProperty("AttributeID", value);
+                    this._attributeID = value;
+                    this.RaisePropertyChanged("AttributeID");
+                    this.OnAttributeIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'AttributeName' value.
+        /// </summary>
+        [DataMember()]
+        [Required()]
+        [StringLength(50)]
+        public string AttributeName
+        {
+            get
+            {
+                return this._attributeName;
+            }
+            set
+            {
+                if ((this._attributeName != value))
+                {
+                    this.OnAttributeNameChanging(value);
+                    this.RaiseDataMemberChanging("AttributeName");
+                    this.ValidateProperty("AttributeName", value);
+                    this._attributeName = value;
+                    this.RaiseDataMemberChanged("AttributeName");
+                    this.OnAttributeNameChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'IssueID' value.
+        /// </summary>
+        [DataMember()]
+        public long IssueID
+        {
+            get
+            {
+                return this._issueID;
+            }
+            set
+            {
+                if ((this._issueID != value))
+                {
+                    this.OnIssueIDChanging(value);
+                    this.RaiseDataMemberChanging("IssueID");
+                    this.ValidateProperty("IssueID", value);
+                    this._issueID = value;
+                    this.RaiseDataMemberChanged("IssueID");
+                    this.OnIssueIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'Value' value.
+        /// </summary>
+        [DataMember()]
+        [Required()]
+        [StringLength(200)]
+        public string Value
+        {
+            get
+            {
+                return this._value;
+            }
+            set
+            {
+                if ((this._value != value))
+                {
+                    this.OnValueChanging(value);
+                    this.RaiseDataMemberChanging("Value");
+                    this.ValidateProperty("Value", value);
+                    this._value = value;
+                    this.RaiseDataMemberChanged("Value");
+                    this.OnValueChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Computes a value from the key fields that uniquely identifies this entity instance.
+        /// </summary>
+        /// <returns>An object instance that uniquely identifies this entity instance.</returns>
+        public override object GetIdentity()
+        {
+            return this._attributeID;
+        }
+    }
+    
+    /// <summary>
+    /// The 'File' entity class.
+    /// </summary>
+    [DataContract(Namespace="http://schemas.datacontract.org/2004/07/IssueVision.Data.Web")]
+    public sealed partial class File : Entity
+    {
+        
+        private byte[] _data;
+        
+        private long _fileID;
+        
+        private string _fileName;
+        
+        private long _issueID;
+        
+        #region Extensibility Method Definitions
+        
+        /// <summary>
+        /// This method is invoked from the constructor once initialization is complete and
+        /// can be used for further object setup.
+        /// </summary>
+        partial void OnCreated();
+        partial void OnDataChanging(byte[] value);
+        partial void OnDataChanged();
+        partial void OnFileIDChanging(long value);
+        partial void OnFileIDChanged();
+        partial void OnFileNameChanging(string value);
+        partial void OnFileNameChanged();
+        partial void OnIssueIDChanging(long value);
+        partial void OnIssueIDChanged();
+        #endregion
+        
+        /// <summary>
+        /// Initializes a new instance of the <see cref="File"/> class.
+        /// </summary>
+        public File()
+        {
+            this.OnCreated();
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'Data' value.
+        /// </summary>
+        [DataMember()]
+        [Required()]
+        public byte[] Data
+        {
+            get
+            {
+                return this._data;
+            }
+            set
+            {
+                if ((this._data != value))
+                {
+                    this.OnDataChanging(value);
+                    this.RaiseDataMemberChanging("Data");
+                    this.ValidateProperty("Data", value);
+                    this._data = value;
+                    this.RaiseDataMemberChanged("Data");
+                    this.OnDataChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'FileID' value.
+        /// </summary>
+        [DataMember()]
+        [Key()]
+        [RoundtripOriginal()]
+        [Editable(false, AllowInitialValue=true)]
+        public long FileID
+        {
+            get
+            {
+                return this._fileID;
+            }
+            set
+            {
+                if ((this._fileID != value))
+                {
+                    this.OnFileIDChanging(value);
+                    this.ValidateProperty("FileID", value);
+                    this._fileID = value;
+                    this.RaisePropertyChanged("FileID");
+                    this.OnFileIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'FileName' value.
+        /// </summary>
+        [DataMember()]
+        [Required()]
+        [StringLength(250)]
+        public string FileName
+        {
+            get
+            {
+                return this._fileName;
+            }
+            set
+            {
+                if ((this._fileName != value))
+                {
+                    this.OnFileNameChanging(value);
+                    this.RaiseDataMemberChanging("FileName");
+                    this.ValidateProperty("FileName", value);
+                    this._fileName = value;
+                    this.RaiseDataMemberChanged("FileName");
+                    this.OnFileNameChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'IssueID' value.
+        /// </summary>
+        [DataMember()]
+        public long IssueID
+        {
+            get
+            {
+                return this._issueID;
+            }
+            set
+            {
+                if ((this._issueID != value))
+                {
+                    this.OnIssueIDChanging(value);
+                    this.RaiseDataMemberChanging("IssueID");
+                    this.ValidateProperty("IssueID", value);
+                    this._issueID = value;
+                    this.RaiseDataMemberChanged("IssueID");
+                    this.OnIssueIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Computes a value from the key fields that uniquely identifies this entity instance.
+        /// </summary>
+        /// <returns>An object instance that uniquely identifies this entity instance.</returns>
+        public override object GetIdentity()
+        {
+            return this._fileID;
+        }
+    }
+    
+    /// <summary>
+    /// The 'Issue' entity class.
+    /// </summary>
+    [DataContract(Namespace="http://schemas.datacontract.org/2004/07/IssueVision.Data.Web")]
+    public sealed partial class Issue : Entity
+    {
+        
+        private string _assignedToID;
+        
+        private string _changedByID;
+        
+        private string _description;
+        
+        private Nullable<long> _duplicateID;
+        
+        private long _issueID;
+        
+        private byte _issueTypeID;
+        
+        private DateTime _lastChange;
+        
+        private string _openedByID;
+        
+        private DateTime _openedDate;
+        
+        private Nullable<int> _platformID;
+        
+        private byte _priority;
+        
+        private string _reproSteps;
+        
+        private Nullable<DateTime> _resolutionDate;
+        
+        private Nullable<byte> _resolutionID;
+        
+        private string _resolvedByID;
+        
+        private byte _severity;
+        
+        private byte _statusID;
+        
+        private Nullable<byte> _subStatusID;
+        
+        private string _title;
+        
+        #region Extensibility Method Definitions
+        
+        /// <summary>
+        /// This method is invoked from the constructor once initialization is complete and
+        /// can be used for further object setup.
+        /// </summary>
+        partial void OnCreated();
+        partial void OnAssignedToIDChanging(string value);
+        partial void OnAssignedToIDChanged();
+        partial void OnChangedByIDChanging(string value);
+        partial void OnChangedByIDChanged();
+        partial void OnDescriptionChanging(string value);
+        partial void OnDescriptionChanged();
+        partial void OnDuplicateIDChanging(Nullable<long> value);
+        partial void OnDuplicateIDChanged();
+        partial void OnIssueIDChanging(long value);
+        partial void OnIssueIDChanged();
+        partial void OnIssueTypeIDChanging(byte value);
+        partial void OnIssueTypeIDChanged();
+        partial void OnLastChangeChanging(DateTime value);
+        partial void OnLastChangeChanged();
+        partial void OnOpenedByIDChanging(string value);
+        partial void OnOpenedByIDChanged();
+        partial void OnOpenedDateChanging(DateTime value);
+        partial void OnOpenedDateChanged();
+        partial void OnPlatformIDChanging(Nullable<int> value);
+        partial void OnPlatformIDChanged();
+        partial void OnPriorityChanging(byte value);
+        partial void OnPriorityChanged();
+        partial void OnReproStepsChanging(string value);
+        partial void OnReproStepsChanged();
+        partial void OnResolutionDateChanging(Nullable<DateTime> value);
+        partial void OnResolutionDateChanged();
+        partial void OnResolutionIDChanging(Nullable<byte> value);
+        partial void OnResolutionIDChanged();
+        partial void OnResolvedByIDChanging(string value);
+        partial void OnResolvedByIDChanged();
+        partial void OnSeverityChanging(byte value);
+        partial void OnSeverityChanged();
+        partial void OnStatusIDChanging(byte value);
+        partial void OnStatusIDChanged();
+        partial void OnSubStatusIDChanging(Nullable<byte> value);
+        partial void OnSubStatusIDChanged();
+        partial void OnTitleChanging(string value);
+        partial void OnTitleChanged();
+        #endregion
+        
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Issue"/> class.
+        /// </summary>
+        public Issue()
+        {
+            this.OnCreated();
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'AssignedToID' value.
+        /// </summary>
+        [DataMember()]
+        [Display(Name="AssignedToIDLabel", ResourceType=typeof(IssueVisionResources))]
+        [StringLength(50)]
+        public string AssignedToID
+        {
+            get
+            {
+                return this._assignedToID;
+            }
+            set
+            {
+                if ((this._assignedToID != value))
+                {
+                    this.OnAssignedToIDChanging(value);
+                    this.RaiseDataMemberChanging("AssignedToID");
+                    this.ValidateProperty("AssignedToID", value);
+                    this._assignedToID = value;
+                    this.RaiseDataMemberChanged("AssignedToID");
+                    this.OnAssignedToIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'ChangedByID' value.
+        /// </summary>
+        [DataMember()]
+        [Required()]
+        [StringLength(50)]
+        public string ChangedByID
+        {
+            get
+            {
+                return this._changedByID;
+            }
+            set
+            {
+                if ((this._changedByID != value))
+                {
+                    this.OnChangedByIDChanging(value);
+                    this.RaiseDataMemberChanging("ChangedByID");
+                    this.ValidateProperty("ChangedByID", value);
+                    this._changedByID = value;
+                    this.RaiseDataMemberChanged("ChangedByID");
+                    this.OnChangedByIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'Description' value.
+        /// </summary>
+        [DataMember()]
+        public string Description
+        {
+            get
+            {
+                return this._description;
+            }
+            set
+            {
+                if ((this._description != value))
+                {
+                    this.OnDescriptionChanging(value);
+                    this.RaiseDataMemberChanging("Description");
+                    this.ValidateProperty("Description", value);
+                    this._description = value;
+                    this.RaiseDataMemberChanged("Description");
+                    this.OnDescriptionChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'DuplicateID' value.
+        /// </summary>
+        [DataMember()]
+        public Nullable<long> DuplicateID
+        {
+            get
+            {
+                return this._duplicateID;
+            }
+            set
+            {
+                if ((this._duplicateID != value))
+                {
+                    this.OnDuplicateIDChanging(value);
+                    this.RaiseDataMemberChanging("DuplicateID");
+                    this.ValidateProperty("DuplicateID", value);
+                    this._duplicateID = value;
+                    this.RaiseDataMemberChanged("DuplicateID");
+                    this.OnDuplicateIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'IssueID' value.
+        /// </summary>
+        [DataMember()]
+        [Key()]
+        [RoundtripOriginal()]
+        [Editable(false, AllowInitialValue=true)]
+        public long IssueID
+        {
+            get
+            {
+                return this._issueID;
+            }
+            set
+            {
+                if ((this._issueID != value))
+                {
+                    this.OnIssueIDChanging(value);
+                    this.ValidateProperty("IssueID", value);
+                    this._issueID = value;
+                    this.RaisePropertyChanged("IssueID");
+                    this.OnIssueIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'IssueTypeID' value.
+        /// </summary>
+        [DataMember()]
+        public byte IssueTypeID
+        {
+            get
+            {
+                return this._issueTypeID;
+            }
+            set
+            {
+                if ((this._issueTypeID != value))
+                {
+                    this.OnIssueTypeIDChanging(value);
+                    this.RaiseDataMemberChanging("IssueTypeID");
+                    this.ValidateProperty("IssueTypeID", value);
+                    this._issueTypeID = value;
+                    this.RaiseDataMemberChanged("IssueTypeID");
+                    this.OnIssueTypeIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'LastChange' value.
+        /// </summary>
+        [DataMember()]
+        public DateTime LastChange
+        {
+            get
+            {
+                return this._lastChange;
+            }
+            set
+            {
+                if ((this._lastChange != value))
+                {
+                    this.OnLastChangeChanging(value);
+                    this.RaiseDataMemberChanging("LastChange");
+                    this.ValidateProperty("LastChange", value);
+                    this._lastChange = value;
+                    this.RaiseDataMemberChanged("LastChange");
+                    this.OnLastChangeChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'OpenedByID' value.
+        /// </summary>
+        [DataMember()]
+        [Required()]
+        [StringLength(50)]
+        public string OpenedByID
+        {
+            get
+            {
+                return this._openedByID;
+            }
+            set
+            {
+                if ((this._openedByID != value))
+                {
+                    this.OnOpenedByIDChanging(value);
+                    this.RaiseDataMemberChanging("OpenedByID");
+                    this.ValidateProperty("OpenedByID", value);
+                    this._openedByID = value;
+                    this.RaiseDataMemberChanged("OpenedByID");
+                    this.OnOpenedByIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'OpenedDate' value.
+        /// </summary>
+        [DataMember()]
+        public DateTime OpenedDate
+        {
+            get
+            {
+                return this._openedDate;
+            }
+            set
+            {
+                if ((this._openedDate != value))
+                {
+                    this.OnOpenedDateChanging(value);
+                    this.RaiseDataMemberChanging("OpenedDate");
+                    this.ValidateProperty("OpenedDate", value);
+                    this._openedDate = value;
+                    this.RaiseDataMemberChanged("OpenedDate");
+                    this.OnOpenedDateChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'PlatformID' value.
+        /// </summary>
+        [DataMember()]
+        [RoundtripOriginal()]
+        public Nullable<int> PlatformID
+        {
+            get
+            {
+                return this._platformID;
+            }
+            set
+            {
+                if ((this._platformID != value))
+                {
+                    this.OnPlatformIDChanging(value);
+                    this.RaiseDataMemberChanging("PlatformID");
+                    this.ValidateProperty("PlatformID", value);
+                    this._platformID = value;
+                    this.RaiseDataMemberChanged("PlatformID");
+                    this.OnPlatformIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'Priority' value.
+        /// </summary>
+        [DataMember()]
+        public byte Priority
+        {
+            get
+            {
+                return this._priority;
+            }
+            set
+            {
+                if ((this._priority != value))
+                {
+                    this.OnPriorityChanging(value);
+                    this.RaiseDataMemberChanging("Priority");
+                    this.ValidateProperty("Priority", value);
+                    this._priority = value;
+                    this.RaiseDataMemberChanged("Priority");
+                    this.OnPriorityChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'ReproSteps' value.
+        /// </summary>
+        [DataMember()]
+        public string ReproSteps
+        {
+            get
+            {
+                return this._reproSteps;
+            }
+            set
+            {
+                if ((this._reproSteps != value))
+                {
+                    this.OnReproStepsChanging(value);
+                    this.RaiseDataMemberChanging("ReproSteps");
+                    this.ValidateProperty("ReproSteps", value);
+                    this._reproSteps = value;
+                    this.RaiseDataMemberChanged("ReproSteps");
+                    this.OnReproStepsChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'ResolutionDate' value.
+        /// </summary>
+        [DataMember()]
+        public Nullable<DateTime> ResolutionDate
+        {
+            get
+            {
+                return this._resolutionDate;
+            }
+            set
+            {
+                if ((this._resolutionDate != value))
+                {
+                    this.OnResolutionDateChanging(value);
+                    this.RaiseDataMemberChanging("ResolutionDate");
+                    this.ValidateProperty("ResolutionDate", value);
+                    this._resolutionDate = value;
+                    this.RaiseDataMemberChanged("ResolutionDate");
+                    this.OnResolutionDateChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'ResolutionID' value.
+        /// </summary>
+        [DataMember()]
+        [Display(Name="ResolutionIDLabel", ResourceType=typeof(IssueVisionResources))]
+        public Nullable<byte> ResolutionID
+        {
+            get
+            {
+                return this._resolutionID;
+            }
+            set
+            {
+                if ((this._resolutionID != value))
+                {
+                    this.OnResolutionIDChanging(value);
+                    this.RaiseDataMemberChanging("ResolutionID");
+                    this.ValidateProperty("ResolutionID", value);
+                    this._resolutionID = value;
+                    this.RaiseDataMemberChanged("ResolutionID");
+                    this.OnResolutionIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'ResolvedByID' value.
+        /// </summary>
+        [DataMember()]
+        [StringLength(50)]
+        public string ResolvedByID
+        {
+            get
+            {
+                return this._resolvedByID;
+            }
+            set
+            {
+                if ((this._resolvedByID != value))
+                {
+                    this.OnResolvedByIDChanging(value);
+                    this.RaiseDataMemberChanging("ResolvedByID");
+                    this.ValidateProperty("ResolvedByID", value);
+                    this._resolvedByID = value;
+                    this.RaiseDataMemberChanged("ResolvedByID");
+                    this.OnResolvedByIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'Severity' value.
+        /// </summary>
+        [DataMember()]
+        public byte Severity
+        {
+            get
+            {
+                return this._severity;
+            }
+            set
+            {
+                if ((this._severity != value))
+                {
+                    this.OnSeverityChanging(value);
+                    this.RaiseDataMemberChanging("Severity");
+                    this.ValidateProperty("Severity", value);
+                    this._severity = value;
+                    this.RaiseDataMemberChanged("Severity");
+                    this.OnSeverityChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'StatusID' value.
+        /// </summary>
+        [DataMember()]
+        [RoundtripOriginal()]
+        public byte StatusID
+        {
+            get
+            {
+                return this._statusID;
+            }
+            set
+            {
+                if ((this._statusID != value))
+                {
+                    this.OnStatusIDChanging(value);
+                    this.RaiseDataMemberChanging("StatusID");
+                    this.ValidateProperty("StatusID", value);
+                    this._statusID = value;
+                    this.RaiseDataMemberChanged("StatusID");
+                    this.OnStatusIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'SubStatusID' value.
+        /// </summary>
+        [DataMember()]
+        public Nullable<byte> SubStatusID
+        {
+            get
+            {
+                return this._subStatusID;
+            }
+            set
+            {
+                if ((this._subStatusID != value))
+                {
+                    this.OnSubStatusIDChanging(value);
+                    this.RaiseDataMemberChanging("SubStatusID");
+                    this.ValidateProperty("SubStatusID", value);
+                    this._subStatusID = value;
+                    this.RaiseDataMemberChanged("SubStatusID");
+                    this.OnSubStatusIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'Title' value.
+        /// </summary>
+        [DataMember()]
+        [Display(Name="TitleLabel", ResourceType=typeof(IssueVisionResources))]
+        [Required()]
+        public string Title
+        {
+            get
+            {
+                return this._title;
+            }
+            set
+            {
+                if ((this._title != value))
+                {
+                    this.OnTitleChanging(value);
+                    this.RaiseDataMemberChanging("Title");
+                    this.ValidateProperty("Title", value);
+                    this._title = value;
+                    this.RaiseDataMemberChanged("Title");
+                    this.OnTitleChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Computes a value from the key fields that uniquely identifies this entity instance.
+        /// </summary>
+        /// <returns>An object instance that uniquely identifies this entity instance.</returns>
+        public override object GetIdentity()
+        {
+            return this._issueID;
+        }
+    }
+    
+    /// <summary>
     /// The 'IssueHistory' entity class.
     /// </summary>
     [DataContract(Namespace="http://schemas.datacontract.org/2004/07/IssueVision.Data.Web")]
@@ -1062,6 +1945,163 @@ namespace IssueVision.Data.Web
     }
     
     /// <summary>
+    /// The 'PasswordResetUser' entity class.
+    /// </summary>
+    [DataContract(Namespace="http://schemas.datacontract.org/2004/07/IssueVision.Data.Web")]
+    public sealed partial class PasswordResetUser : Entity
+    {
+        
+        private string _name;
+        
+        private string _newPassword;
+        
+        private string _passwordAnswer;
+        
+        private string _passwordQuestion;
+        
+        #region Extensibility Method Definitions
+        
+        /// <summary>
+        /// This method is invoked from the constructor once initialization is complete and
+        /// can be used for further object setup.
+        /// </summary>
+        partial void OnCreated();
+        partial void OnNameChanging(string value);
+        partial void OnNameChanged();
+        partial void OnNewPasswordChanging(string value);
+        partial void OnNewPasswordChanged();
+        partial void OnPasswordAnswerChanging(string value);
+        partial void OnPasswordAnswerChanged();
+        partial void OnPasswordQuestionChanging(string value);
+        partial void OnPasswordQuestionChanged();
+        #endregion
+        
+        /// <summary>
+        /// Initializes a new instance of the <see cref="PasswordResetUser"/> class.
+        /// </summary>
+        public PasswordResetUser()
+        {
+            this.OnCreated();
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'Name' value.
+        /// </summary>
+        [DataMember()]
+        [Display(Name="UserNameLabel", ResourceType=typeof(IssueVisionResources))]
+        [Required()]
+        [Editable(false, AllowInitialValue=true)]
+        [Key()]
+        [RoundtripOriginal()]
+        [StringLength(50)]
+        public string Name
+        {
+            get
+            {
+                return this._name;
+            }
+            set
+            {
+                if ((this._name != value))
+                {
+                    this.OnNameChanging(value);
+                    this.ValidateProperty("Name", value);
+                    this._name = value;
+                    this.RaisePropertyChanged("Name");
+                    this.OnNameChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'NewPassword' value.
+        /// </summary>
+        [DataMember()]
+        [Display(Name="NewPasswordLabel", ResourceType=typeof(IssueVisionResources))]
+        [StringLength(50)]
+        public string NewPassword
+        {
+            get
+            {
+                return this._newPassword;
+            }
+            set
+            {
+                if ((this._newPassword != value))
+                {
+                    this.OnNewPasswordChanging(value);
+                    this.RaiseDataMemberChanging("NewPassword");
+                    this.ValidateProperty("NewPassword", value);
+                    this._newPassword = value;
+                    this.RaiseDataMemberChanged("NewPassword");
+                    this.OnNewPasswordChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'PasswordAnswer' value.
+        /// </summary>
+        [DataMember()]
+        [Display(Name="SecurityAnswerLabel", ResourceType=typeof(IssueVisionResources))]
+        [StringLength(50)]
+        public string PasswordAnswer
+        {
+            get
+            {
+                return this._passwordAnswer;
+            }
+            set
+            {
+                if ((this._passwordAnswer != value))
+                {
+                    this.OnPasswordAnswerChanging(value);
+                    this.RaiseDataMemberChanging("PasswordAnswer");
+                    this.ValidateProperty("PasswordAnswer", value);
+                    this._passwordAnswer = value;
+                    this.RaiseDataMemberChanged("PasswordAnswer");
+                    this.OnPasswordAnswerChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'PasswordQuestion' value.
+        /// </summary>
+        [DataMember()]
+        [Display(Name="SecurityQuestionLabel", ResourceType=typeof(IssueVisionResources))]
+        [StringLength(200)]
+        public string PasswordQuestion
+        {
+            get
+            {
+                return this._passwordQuestion;
+            }
+            set
+            {
+                if ((this._passwordQuestion != value))
+                {
+                    this.OnPasswordQuestionChanging(value);
+                    this.RaiseDataMemberChanging("PasswordQuestion");
+                    this.ValidateProperty("PasswordQuestion", value);
+                    this._passwordQuestion = value;
+                    this.RaiseDataMemberChanged("PasswordQuestion");
+                    this.OnPasswordQuestionChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Computes a value from the key fields that uniquely identifies this entity instance.
+        /// </summary>
+        /// <returns>An object instance that uniquely identifies this entity instance.</returns>
+        public override object GetIdentity()
+        {
+            return this._name;
+        }
+    }
+    
+    /// <summary>
     /// The 'Platform' entity class.
     /// </summary>
     [DataContract(Namespace="http://schemas.datacontract.org/2004/07/IssueVision.Data.Web")]
@@ -1312,6 +2352,100 @@ namespace IssueVision.Data.Web
     }
     
     /// <summary>
+    /// The 'Resolution' entity class.
+    /// </summary>
+    [DataContract(Namespace="http://schemas.datacontract.org/2004/07/IssueVision.Data.Web")]
+    public sealed partial class Resolution : Entity
+    {
+        
+        private string _name;
+        
+        private byte _resolutionID;
+        
+        #region Extensibility Method Definitions
+        
+        /// <summary>
+        /// This method is invoked from the constructor once initialization is complete and
+        /// can be used for further object setup.
+        /// </summary>
+        partial void OnCreated();
+        partial void OnNameChanging(string value);
+        partial void OnNameChanged();
+        partial void OnResolutionIDChanging(byte value);
+        partial void OnResolutionIDChanged();
+        #endregion
+        
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Resolution"/> class.
+        /// </summary>
+        public Resolution()
+        {
+            this.OnCreated();
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'Name' value.
+        /// </summary>
+        [DataMember()]
+        [Required()]
+        [StringLength(50)]
+        public string Name
+        {
+            get
+            {
+                return this._name;
+            }
+            set
+            {
+                if ((this._name != value))
+                {
+                    this.OnNameChanging(value);
+                    this.RaiseDataMemberChanging("Name");
+                    this.ValidateProperty("Name", value);
+                    this._name = value;
+                    this.RaiseDataMemberChanged("Name");
+                    this.OnNameChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'ResolutionID' value.
+        /// </summary>
+        [DataMember()]
+        [Key()]
+        [RoundtripOriginal()]
+        [Editable(false, AllowInitialValue=true)]
+        public byte ResolutionID
+        {
+            get
+            {
+                return this._resolutionID;
+            }
+            set
+            {
+                if ((this._resolutionID != value))
+                {
+                    this.OnResolutionIDChanging(value);
+                    this.ValidateProperty("ResolutionID", value);
+                    this._resolutionID = value;
+                    this.RaisePropertyChanged("ResolutionID");
+                    this.OnResolutionIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Computes a value from the key fields that uniquely identifies this entity instance.
+        /// </summary>
+        /// <returns>An object instance that uniquely identifies this entity instance.</returns>
+        public override object GetIdentity()
+        {
+            return this._resolutionID;
+        }
+    }
+    
+    /// <summary>
     /// The 'SecurityQuestion' entity class.
     /// </summary>
     [DataContract(Namespace="http://schemas.datacontract.org/2004/07/IssueVision.Data.Web")]
@@ -1478,6 +2612,404 @@ namespace IssueVision.Data.Web
             // IssueHistory.FilterStatus matches on this key. A history record whose StatusID is 0
             // finds a Status only if one has key 0.
             return this._statusID;
+        }
+    }
+    
+    /// <summary>
+    /// The 'SubStatus' entity class.
+    /// </summary>
+    [DataContract(Namespace="http://schemas.datacontract.org/2004/07/IssueVision.Data.Web")]
+    public sealed partial class SubStatus : Entity
+    {
+        
+        private string _name;
+        
+        private byte _subStatusID;
+        
+        #region Extensibility Method Definitions
+        
+        /// <summary>
+        /// This method is invoked from the constructor once initialization is complete and
+        /// can be used for further object setup.
+        /// </summary>
+        partial void OnCreated();
+        partial void OnNameChanging(string value);
+        partial void OnNameChanged();
+        partial void OnSubStatusIDChanging(byte value);
+        partial void OnSubStatusIDChanged();
+        #endregion
+        
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SubStatus"/> class.
+        /// </summary>
+        public SubStatus()
+        {
+            this.OnCreated();
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'Name' value.
+        /// </summary>
+        [DataMember()]
+        [Required()]
+        [StringLength(50)]
+        public string Name
+        {
+            get
+            {
+                return this._name;
+            }
+            set
+            {
+                if ((this._name != value))
+                {
+                    this.OnNameChanging(value);
+                    this.RaiseDataMemberChanging("Name");
+                    this.ValidateProperty("Name", value);
+                    this._name = value;
+                    this.RaiseDataMemberChanged("Name");
+                    this.OnNameChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'SubStatusID' value.
+        /// </summary>
+        [DataMember()]
+        [Key()]
+        [RoundtripOriginal()]
+        [Editable(false, AllowInitialValue=true)]
+        public byte SubStatusID
+        {
+            get
+            {
+                return this._subStatusID;
+            }
+            set
+            {
+                if ((this._subStatusID != value))
+                {
+                    this.OnSubStatusIDChanging(value);
+                    this.ValidateProperty("SubStatusID", value);
+                    this._subStatusID = value;
+                    this.RaisePropertyChanged("SubStatusID");
+                    this.OnSubStatusIDChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Computes a value from the key fields that uniquely identifies this entity instance.
+        /// </summary>
+        /// <returns>An object instance that uniquely identifies this entity instance.</returns>
+        public override object GetIdentity()
+        {
+            return this._subStatusID;
+        }
+    }
+    
+    /// <summary>
+    /// The 'User' entity class.
+    /// </summary>
+    [DataContract(Namespace="http://schemas.datacontract.org/2004/07/IssueVision.Data.Web")]
+    public sealed partial class User : Entity
+    {
+        
+        private string _email;
+        
+        private string _firstName;
+        
+        private string _lastName;
+        
+        private string _name;
+        
+        private string _newPassword;
+        
+        private string _password;
+        
+        private string _passwordAnswer;
+        
+        private string _passwordQuestion;
+        
+        private bool _profileReset;
+        
+        #region Extensibility Method Definitions
+        
+        /// <summary>
+        /// This method is invoked from the constructor once initialization is complete and
+        /// can be used for further object setup.
+        /// </summary>
+        partial void OnCreated();
+        partial void OnEmailChanging(string value);
+        partial void OnEmailChanged();
+        partial void OnFirstNameChanging(string value);
+        partial void OnFirstNameChanged();
+        partial void OnLastNameChanging(string value);
+        partial void OnLastNameChanged();
+        partial void OnNameChanging(string value);
+        partial void OnNameChanged();
+        partial void OnNewPasswordChanging(string value);
+        partial void OnNewPasswordChanged();
+        partial void OnPasswordChanging(string value);
+        partial void OnPasswordChanged();
+        partial void OnPasswordAnswerChanging(string value);
+        partial void OnPasswordAnswerChanged();
+        partial void OnPasswordQuestionChanging(string value);
+        partial void OnPasswordQuestionChanged();
+        partial void OnProfileResetChanging(bool value);
+        partial void OnProfileResetChanged();
+        #endregion
+        
+        /// <summary>
+        /// Initializes a new instance of the <see cref="User"/> class.
+        /// </summary>
+        public User()
+        {
+            this.OnCreated();
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'Email' value.
+        /// </summary>
+        [DataMember()]
+        [StringLength(100)]
+        public string Email
+        {
+            get
+            {
+                return this._email;
+            }
+            set
+            {
+                if ((this._email != value))
+                {
+                    this.OnEmailChanging(value);
+                    this.RaiseDataMemberChanging("Email");
+                    this.ValidateProperty("Email", value);
+                    this._email = value;
+                    this.RaiseDataMemberChanged("Email");
+                    this.OnEmailChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'FirstName' value.
+        /// </summary>
+        [DataMember()]
+        [Required()]
+        [StringLength(50)]
+        public string FirstName
+        {
+            get
+            {
+                return this._firstName;
+            }
+            set
+            {
+                if ((this._firstName != value))
+                {
+                    this.OnFirstNameChanging(value);
+                    this.RaiseDataMemberChanging("FirstName");
+                    this.ValidateProperty("FirstName", value);
+                    this._firstName = value;
+                    this.RaiseDataMemberChanged("FirstName");
+                    this.OnFirstNameChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'LastName' value.
+        /// </summary>
+        [DataMember()]
+        [Required()]
+        [StringLength(50)]
+        public string LastName
+        {
+            get
+            {
+                return this._lastName;
+            }
+            set
+            {
+                if ((this._lastName != value))
+                {
+                    this.OnLastNameChanging(value);
+                    this.RaiseDataMemberChanging("LastName");
+                    this.ValidateProperty("LastName", value);
+                    this._lastName = value;
+                    this.RaiseDataMemberChanged("LastName");
+                    this.OnLastNameChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'Name' value.
+        /// </summary>
+        [DataMember()]
+        [Display(Name="UserNameLabel", ResourceType=typeof(IssueVisionResources))]
+        [Required()]
+        [Editable(false, AllowInitialValue=true)]
+        [Key()]
+        [RoundtripOriginal()]
+        [StringLength(50)]
+        public string Name
+        {
+            get
+            {
+                return this._name;
+            }
+            set
+            {
+                if ((this._name != value))
+                {
+                    this.OnNameChanging(value);
+                    this.ValidateProperty("Name", value);
+                    this._name = value;
+                    this.RaisePropertyChanged("Name");
+                    this.OnNameChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'NewPassword' value.
+        /// </summary>
+        [DataMember()]
+        [Display(Name="NewPasswordLabel", ResourceType=typeof(IssueVisionResources))]
+        [StringLength(50)]
+        public string NewPassword
+        {
+            get
+            {
+                return this._newPassword;
+            }
+            set
+            {
+                if ((this._newPassword != value))
+                {
+                    this.OnNewPasswordChanging(value);
+                    this.RaiseDataMemberChanging("NewPassword");
+                    this.ValidateProperty("NewPassword", value);
+                    this._newPassword = value;
+                    this.RaiseDataMemberChanged("NewPassword");
+                    this.OnNewPasswordChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'Password' value.
+        /// </summary>
+        [DataMember()]
+        [Display(Name="PasswordLabel", ResourceType=typeof(IssueVisionResources))]
+        [StringLength(50)]
+        public string Password
+        {
+            get
+            {
+                return this._password;
+            }
+            set
+            {
+                if ((this._password != value))
+                {
+                    this.OnPasswordChanging(value);
+                    this.RaiseDataMemberChanging("Password");
+                    this.ValidateProperty("Password", value);
+                    this._password = value;
+                    this.RaiseDataMemberChanged("Password");
+                    this.OnPasswordChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'PasswordAnswer' value.
+        /// </summary>
+        [DataMember()]
+        [Display(Name="SecurityAnswerLabel", ResourceType=typeof(IssueVisionResources))]
+        [StringLength(50)]
+        public string PasswordAnswer
+        {
+            get
+            {
+                return this._passwordAnswer;
+            }
+            set
+            {
+                if ((this._passwordAnswer != value))
+                {
+                    this.OnPasswordAnswerChanging(value);
+                    this.RaiseDataMemberChanging("PasswordAnswer");
+                    this.ValidateProperty("PasswordAnswer", value);
+                    this._passwordAnswer = value;
+                    this.RaiseDataMemberChanged("PasswordAnswer");
+                    this.OnPasswordAnswerChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'PasswordQuestion' value.
+        /// </summary>
+        [DataMember()]
+        [Display(Name="SecurityQuestionLabel", ResourceType=typeof(IssueVisionResources))]
+        [StringLength(200)]
+        public string PasswordQuestion
+        {
+            get
+            {
+                return this._passwordQuestion;
+            }
+            set
+            {
+                if ((this._passwordQuestion != value))
+                {
+                    this.OnPasswordQuestionChanging(value);
+                    this.RaiseDataMemberChanging("PasswordQuestion");
+                    this.ValidateProperty("PasswordQuestion", value);
+                    this._passwordQuestion = value;
+                    this.RaiseDataMemberChanged("PasswordQuestion");
+                    this.OnPasswordQuestionChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets or sets the 'ProfileReset' value.
+        /// </summary>
+        [DataMember()]
+        public bool ProfileReset
+        {
+            get
+            {
+                return this._profileReset;
+            }
+            set
+            {
+                if ((this._profileReset != value))
+                {
+                    this.OnProfileResetChanging(value);
+                    this.RaiseDataMemberChanging("ProfileReset");
+                    this.ValidateProperty("ProfileReset", value);
+                    this._profileReset = value;
+                    this.RaiseDataMemberChanged("ProfileReset");
+                    this.OnProfileResetChanged();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Computes a value from the key fields that uniquely identifies this entity instance.
+        /// </summary>
+        /// <returns>An object instance that uniquely identifies this entity instance.</returns>
+        public override object GetIdentity()
+        {
+            return this._name;
         }
     }
 }

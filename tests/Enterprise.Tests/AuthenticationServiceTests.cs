@@ -19,12 +19,7 @@ namespace Enterprise.Tests
         static readonly Uri Http = new Uri("http://localhost/AuthenticationService.svc");
         static readonly Uri Https = new Uri("https://localhost/AuthenticationService.svc");
 
-        static AuthenticationServiceTests()
-        {
-            // What ASP.NET gives its application domain.
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-        }
+        static readonly AspNetHost Host = AspNetHost.Create();
 
         static ServiceHostFactory Factory()
         {
@@ -41,37 +36,56 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// One request as the host plays it: the session module sets the user, then the operation runs.
+        /// Plays requests as ASP.NET does, in an application domain of its own with the application's
+        /// paths: the session module sets the user, then the operation runs.
         /// </summary>
-        static HttpResponse LastResponse;
-
-        static HttpCookie Request(HttpCookie cookie, Action<AuthenticationService> call)
+        public sealed class AspNetHost : MarshalByRefObject
         {
-            var request = new HttpRequest("AuthenticationService.svc", Https.ToString(), "");
-            if (cookie != null)
+            public static AspNetHost Create()
             {
-                request.Cookies.Add(cookie);
+                AppDomain domain = AppDomain.CreateDomain("AuthenticationService", null, AppDomain.CurrentDomain.SetupInformation);
+                domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+                domain.SetData(".appVPath", "/");
+                return (AspNetHost)domain.CreateInstanceAndUnwrap(typeof(AspNetHost).Assembly.FullName, typeof(AspNetHost).FullName);
             }
-            LastResponse = new HttpResponse(TextWriter.Null);
-            var context = new HttpContext(request, LastResponse);
-            HttpContext.Current = context;
-            try
-            {
-                new SessionAuthenticationModule().AuthenticateRequest(context);
-                call(new AuthenticationService());
-                return context.Response.Cookies.AllKeys.Contains("FedAuth") ? context.Response.Cookies["FedAuth"] : null;
-            }
-            finally
-            {
-                HttpContext.Current = null;
-            }
-        }
 
-        static AuthenticationService.IdentityClaim[] SignIn(HttpCookie cookie)
-        {
-            AuthenticationService.IdentityClaim[] claims = null;
-            Request(cookie, service => claims = service.SignIn());
-            return claims;
+            /// <summary>
+            /// Gets the session cookie that the last response set, "expired" when it expired it, or null.
+            /// </summary>
+            public string SetCookie { get; private set; }
+
+            /// <summary>
+            /// Calls an operation in a request carrying the session cookie; returns its claims as "type=value by issuer".
+            /// </summary>
+            public string[] Request(string operation, string cookie, string token = null)
+            {
+                var request = new HttpRequest("AuthenticationService.svc", "https://localhost/AuthenticationService.svc", "");
+                if (cookie != null)
+                {
+                    request.Cookies.Add(new HttpCookie("FedAuth", cookie));
+                }
+                var context = new HttpContext(request, new HttpResponse(TextWriter.Null));
+                HttpContext.Current = context;
+                SetCookie = null;
+                try
+                {
+                    new SessionAuthenticationModule().AuthenticateRequest(context);
+                    var service = new AuthenticationService();
+                    if (operation == "SignOut")
+                    {
+                        service.SignOut();
+                        return null;
+                    }
+                    var claims = operation == "SignIn" ? service.SignIn() : service.SignInWithIssuedToken(token);
+                    return claims.Select(c => c.Type + "=" + c.Value + " by " + c.Issuer).ToArray();
+                }
+                finally
+                {
+                    HttpCookie set = context.Response.Cookies.AllKeys.Contains("FedAuth") ? context.Response.Cookies["FedAuth"] : null;
+                    SetCookie = set == null ? null : set.Expires != DateTime.MinValue && set.Expires < DateTime.Now ? "expired" : set.Value;
+                    HttpContext.Current = null;
+                }
+            }
         }
 
         [Fact]
@@ -99,47 +113,44 @@ namespace Enterprise.Tests
         [Fact]
         public void SignInWithAnIssuedTokenReturnsItsClaimsAndWritesTheSessionCookie()
         {
-            AuthenticationService.IdentityClaim[] claims = null;
+            string[] claims = Host.Request("SignInWithIssuedToken", null, Token());
 
-            HttpCookie cookie = Request(null, service => claims = service.SignInWithIssuedToken(Token()));
-
-            var claim = Assert.Single(claims);
-            Assert.Equal("urn:claims/name", claim.Type);
-            Assert.Equal("bob", claim.Value);
-            Assert.Equal("urn:issuevision:sts", claim.Issuer);
-            Assert.False(string.IsNullOrEmpty(cookie.Value));
+            Assert.Equal(new[] { "urn:claims/name=bob by urn:issuevision:sts" }, claims);
+            Assert.NotNull(Host.SetCookie);
         }
 
         [Fact]
         public void SignInReturnsTheClaimsOfTheSessionAndNoneWithout()
         {
-            HttpCookie cookie = Request(null, service => service.SignInWithIssuedToken(Token()));
+            Host.Request("SignInWithIssuedToken", null, Token());
+            string cookie = Host.SetCookie;
 
-            Assert.Equal("bob", Assert.Single(SignIn(cookie)).Value);
-            Assert.Empty(SignIn(null));
-            Assert.Empty(SignIn(new HttpCookie("FedAuth", "unknown")));
+            Assert.Equal(new[] { "urn:claims/name=bob by urn:issuevision:sts" }, Host.Request("SignIn", cookie));
+            Assert.Empty(Host.Request("SignIn", null));
+            Assert.Empty(Host.Request("SignIn", "unknown"));
         }
 
         [Fact]
         public void SignOutExpiresTheSession()
         {
-            HttpCookie cookie = Request(null, service => service.SignInWithIssuedToken(Token()));
+            Host.Request("SignInWithIssuedToken", null, Token());
+            string cookie = Host.SetCookie;
 
-            HttpCookie expired = Request(cookie, service => service.SignOut());
+            Host.Request("SignOut", cookie);
 
-            Assert.True(expired.Expires < DateTime.Now);
-            Assert.Empty(SignIn(cookie));
+            Assert.Equal("expired", Host.SetCookie);
+            Assert.Empty(Host.Request("SignIn", cookie));
         }
 
         [Fact]
         public void BadTokensThrowAndWriteNoCookie()
         {
-            Assert.Throws<ArgumentException>(() => Request(null, service => service.SignInWithIssuedToken("")));
-            Assert.Throws<XmlException>(() => Request(null, service => service.SignInWithIssuedToken("<Assertion")));
+            Assert.Throws<ArgumentException>(() => Host.Request("SignInWithIssuedToken", null, ""));
+            Assert.Throws<XmlException>(() => Host.Request("SignInWithIssuedToken", null, "<Assertion"));
             foreach (string token in new[] { Token(issuer: "urn:other:sts"), Token(notOnOrAfter: "2020-06-01T00:00:00Z") })
             {
-                Assert.Throws<SecurityTokenValidationException>(() => Request(null, service => service.SignInWithIssuedToken(token)));
-                Assert.Empty(LastResponse.Cookies.AllKeys);
+                Assert.Throws<SecurityTokenValidationException>(() => Host.Request("SignInWithIssuedToken", null, token));
+                Assert.Null(Host.SetCookie);
             }
         }
     }
