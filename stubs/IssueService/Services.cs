@@ -2,11 +2,15 @@
 // The begin/end pairs complete at once; a failure is a fault that carries the exception's message.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel.DataAnnotations;
 using System.IO;
 using System.ServiceModel;
 using System.ServiceModel.DomainServices.Client;
 using System.Threading.Tasks;
 using IssueVision.Data.Web;
+using IssueVision.WCFService.IssueVisionService;
+using IssueVision.WCFService.PasswordResetService;
 using Attribute = IssueVision.Data.Web.Attribute;
 using File = IssueVision.Data.Web.File;
 
@@ -25,6 +29,8 @@ namespace IssueService
             var store = new IssueStore(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IssueStore.xml"), currentUserName);
             Open(new IssueVisionDomainService(store), typeof(IssueVisionContext.IIssueVisionServiceContract), new Uri(baseAddress, "IssueVision-Data-Web-IssueVisionService.svc"));
             Open(new PasswordResetDomainService(store), typeof(PasswordResetContext.IPasswordResetServiceContract), new Uri(baseAddress, "IssueVision-Data-Web-PasswordResetService.svc"));
+            Open(new IssueVisionWcfService(store), typeof(IIssueVisionService), new Uri(baseAddress, "IssueVisionService.svc"));
+            Open(new PasswordResetWcfService(store), typeof(IPasswordResetService), new Uri(baseAddress, "PasswordResetService.svc"));
             return store;
         }
 
@@ -177,5 +183,99 @@ namespace IssueService
         }
 
         public IEnumerable<ChangeSetEntry> EndSubmitChanges(IAsyncResult result) { return Completed.End<IEnumerable<ChangeSetEntry>>(result); }
+    }
+
+    /// <summary>
+    /// The WCF service of IIssueVisionService.
+    /// </summary>
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, IncludeExceptionDetailInFaults = true)]
+    public sealed class IssueVisionWcfService : IIssueVisionService
+    {
+        private readonly IssueStore _store;
+
+        public IssueVisionWcfService(IssueStore store)
+        {
+            _store = store;
+        }
+
+        public IAsyncResult BeginGetIssueTypes(AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<IssueType>(_store.Query<IssueType>()), callback, asyncState); }
+        public ObservableCollection<IssueType> EndGetIssueTypes(IAsyncResult result) { return Completed.End<ObservableCollection<IssueType>>(result); }
+        public IAsyncResult BeginGetPlatforms(AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<Platform>(_store.Query<Platform>()), callback, asyncState); }
+        public ObservableCollection<Platform> EndGetPlatforms(IAsyncResult result) { return Completed.End<ObservableCollection<Platform>>(result); }
+        public IAsyncResult BeginGetResolutions(AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<Resolution>(_store.Query<Resolution>()), callback, asyncState); }
+        public ObservableCollection<Resolution> EndGetResolutions(IAsyncResult result) { return Completed.End<ObservableCollection<Resolution>>(result); }
+        public IAsyncResult BeginGetSecurityQuestions(AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<SecurityQuestion>(_store.Query<SecurityQuestion>()), callback, asyncState); }
+        public ObservableCollection<SecurityQuestion> EndGetSecurityQuestions(IAsyncResult result) { return Completed.End<ObservableCollection<SecurityQuestion>>(result); }
+        public IAsyncResult BeginGetStatuses(AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<Status>(_store.Query<Status>()), callback, asyncState); }
+        public ObservableCollection<Status> EndGetStatuses(IAsyncResult result) { return Completed.End<ObservableCollection<Status>>(result); }
+        public IAsyncResult BeginGetSubStatuses(AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<SubStatus>(_store.Query<SubStatus>()), callback, asyncState); }
+        public ObservableCollection<SubStatus> EndGetSubStatuses(IAsyncResult result) { return Completed.End<ObservableCollection<SubStatus>>(result); }
+        public IAsyncResult BeginGetUsers(AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<User>(_store.Query<User>()), callback, asyncState); }
+        public ObservableCollection<User> EndGetUsers(IAsyncResult result) { return Completed.End<ObservableCollection<User>>(result); }
+        public IAsyncResult BeginGetCurrentUser(AsyncCallback callback, object asyncState) { return Completed.Run(() => _store.CurrentUser(), callback, asyncState); }
+        public User EndGetCurrentUser(IAsyncResult result) { return Completed.End<User>(result); }
+        public IAsyncResult BeginGetCurrentUserProfileReset(AsyncCallback callback, object asyncState) { return Completed.Run(() => _store.CurrentUser().ProfileReset, callback, asyncState); }
+        public bool EndGetCurrentUserProfileReset(IAsyncResult result) { return Completed.End<bool>(result); }
+        public IAsyncResult BeginGetAllIssues(AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<Issue>(_store.Query<Issue>()), callback, asyncState); }
+        public ObservableCollection<Issue> EndGetAllIssues(IAsyncResult result) { return Completed.End<ObservableCollection<Issue>>(result); }
+        public IAsyncResult BeginGetMyIssues(AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<Issue>(_store.MyIssues()), callback, asyncState); }
+        public ObservableCollection<Issue> EndGetMyIssues(IAsyncResult result) { return Completed.End<ObservableCollection<Issue>>(result); }
+        public IAsyncResult BeginGetAllUnResolvedIssues(AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<Issue>(_store.UnresolvedIssues()), callback, asyncState); }
+        public ObservableCollection<Issue> EndGetAllUnResolvedIssues(IAsyncResult result) { return Completed.End<ObservableCollection<Issue>>(result); }
+        public IAsyncResult BeginGetActiveBugCountByMonth(int numberOfMonth, AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<string>(_store.ActiveBugCountByMonth(numberOfMonth)), callback, asyncState); }
+        public ObservableCollection<string> EndGetActiveBugCountByMonth(IAsyncResult result) { return Completed.End<ObservableCollection<string>>(result); }
+        public IAsyncResult BeginGetResolvedBugCountByMonth(int numberOfMonth, AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<string>(_store.ResolvedBugCountByMonth(numberOfMonth)), callback, asyncState); }
+        public ObservableCollection<string> EndGetResolvedBugCountByMonth(IAsyncResult result) { return Completed.End<ObservableCollection<string>>(result); }
+        public IAsyncResult BeginGetActiveBugCountByPriority(AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<string>(_store.ActiveBugCountByPriority()), callback, asyncState); }
+        public ObservableCollection<string> EndGetActiveBugCountByPriority(IAsyncResult result) { return Completed.End<ObservableCollection<string>>(result); }
+        public IAsyncResult BeginGetIssueHistoryByIssueID(long issueID, AsyncCallback callback, object asyncState) { return Completed.Run(() => new ObservableCollection<IssueHistory>(_store.IssueHistory(issueID)), callback, asyncState); }
+        public ObservableCollection<IssueHistory> EndGetIssueHistoryByIssueID(IAsyncResult result) { return Completed.End<ObservableCollection<IssueHistory>>(result); }
+        public IAsyncResult BeginUpdateIssue(Issue issue, AsyncCallback callback, object asyncState) { return Completed.Run(() => UpdateIssue(issue), callback, asyncState); }
+        public ObservableCollection<object> EndUpdateIssue(IAsyncResult result) { return Completed.End<ObservableCollection<object>>(result); }
+        public IAsyncResult BeginUpdateUser(User user, AsyncCallback callback, object asyncState) { return Completed.Run(() => _store.UpdateUser(user), callback, asyncState); }
+        public string EndUpdateUser(IAsyncResult result) { return Completed.End<string>(result); }
+
+        /// <summary>
+        /// Answers the error message, empty when the issue was saved, and the saved issue's key.
+        /// </summary>
+        private ObservableCollection<object> UpdateIssue(Issue issue)
+        {
+            try
+            {
+                return new ObservableCollection<object> { "", _store.SaveIssue(issue).IssueID };
+            }
+            catch (Exception ex) when (ex is ValidationException || ex is InvalidOperationException)
+            {
+                return new ObservableCollection<object> { ex.Message, issue.IssueID };
+            }
+        }
+    }
+
+    /// <summary>
+    /// The WCF service of IPasswordResetService.
+    /// </summary>
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, IncludeExceptionDetailInFaults = true)]
+    public sealed class PasswordResetWcfService : IPasswordResetService
+    {
+        private readonly IssueStore _store;
+
+        public PasswordResetWcfService(IssueStore store)
+        {
+            _store = store;
+        }
+
+        public IAsyncResult BeginGetPasswordQuestionByUserName(string userName, AsyncCallback callback, object asyncState) { return Completed.Run(() => _store.PasswordQuestion(userName), callback, asyncState); }
+        public string EndGetPasswordQuestionByUserName(IAsyncResult result) { return Completed.End<string>(result); }
+
+        public IAsyncResult BeginResetPassword(PasswordResetUser user, AsyncCallback callback, object asyncState)
+        {
+            return Completed.Run(() =>
+            {
+                _store.ResetPassword(user);
+                return null;
+            }, callback, asyncState);
+        }
+
+        public void EndResetPassword(IAsyncResult result) { Completed.End<object>(result); }
     }
 }

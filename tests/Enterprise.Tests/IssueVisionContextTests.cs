@@ -12,7 +12,7 @@ namespace Enterprise.Tests
 {
     public class IssueVisionContextTests
     {
-        static readonly IssueStore Store = IssueServiceHost.Start(new Uri(ConfigurationManager.AppSettings["serviceBaseAddress"]), "ana");
+        internal static readonly IssueStore Store = IssueServiceHost.Start(new Uri(ConfigurationManager.AppSettings["serviceBaseAddress"]), "ana");
 
         static IssueVisionContext Context
         {

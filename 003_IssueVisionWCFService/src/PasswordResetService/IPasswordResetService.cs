@@ -11,7 +11,7 @@ namespace IssueVision.WCFService.PasswordResetService {
         string EndGetPasswordQuestionByUserName(System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="IPasswordResetService/IPasswordResetService/ResetPassword", ReplyAction="IPasswordResetService/IPasswordResetService/ResetPasswordResponse")]
-        System.IAsyncResult BeginResetPassword(IssueVision.EntityModel.PasswordResetUser user, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginResetPassword(IssueVision.Data.Web.PasswordResetUser user, System.AsyncCallback callback, object asyncState);
         void EndResetPassword(System.IAsyncResult result);
     }
 }
