@@ -78,6 +78,10 @@ namespace SL.IdentityModel.Server.Example
             }
             finally
             {
+                if (context.Response.Cookies.Count == 0)
+                {
+                    Console.WriteLine("  sets no cookie");
+                }
                 foreach (string name in context.Response.Cookies.AllKeys)
                 {
                     HttpCookie cookie = context.Response.Cookies[name];
