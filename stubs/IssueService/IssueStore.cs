@@ -178,7 +178,7 @@ namespace IssueService
         }
 
         /// <summary>
-        /// Saves a user's name, e-mail and question; a new password needs the current one. Returns
+        /// Saves a user's name, e-mail, and question with a new answer; a new password needs the current one. Returns
         /// an empty string when saved, else the reason.
         /// </summary>
         public string UpdateUser(User user)
@@ -201,7 +201,7 @@ namespace IssueService
                 stored.FirstName = user.FirstName;
                 stored.LastName = user.LastName;
                 stored.Email = user.Email;
-                if (!string.IsNullOrEmpty(user.PasswordQuestion))
+                if (!string.IsNullOrEmpty(user.PasswordAnswer))
                 {
                     stored.PasswordQuestion = user.PasswordQuestion;
                     stored.PasswordAnswer = user.PasswordAnswer;

@@ -130,7 +130,7 @@ namespace System.ServiceModel.DomainServices.Client
 
         /// <summary>
         /// Gets the referenced entity: while the parent is in a set, the entity of the container
-        /// that the filter picks; else the one last assigned.
+        /// that the filter picks; else the one last assigned while the filter still picks it.
         /// </summary>
         public TEntity Entity
         {
@@ -138,7 +138,7 @@ namespace System.ServiceModel.DomainServices.Client
             {
                 if (_parent.EntitySet == null)
                 {
-                    return _entity;
+                    return _entity != null && _entityPredicate(_entity) ? _entity : null;
                 }
                 return _parent.EntitySet.EntityContainer.GetEntitySet<TEntity>().FirstOrDefault(_entityPredicate);
             }

@@ -94,6 +94,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AReferenceFollowsTheKey()
+        {
+            Platform windows = Load(Context.GetPlatformsQuery()).Entities.Single(p => p.OS == "Windows");
+            var history = new IssueHistory { Platform = windows };
+
+            Assert.Equal(2, history.PlatformID);
+            Assert.Same(windows, history.Platform);
+            history.PlatformID = 1;
+            Assert.Null(history.Platform);
+        }
+
+        [Fact]
         public void BugCountsIncludeANewIssue()
         {
             string[] byMonth = Wait(Context.GetActiveBugCountByMonth(3)).Value;

@@ -65,10 +65,16 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void BugCountsHaveOneEntryPerMonthOrPriority()
+        public void BugCountsFollowResolvedIssues()
         {
+            var resolved = Call((callback, state) => Service.BeginGetResolvedBugCountByMonth(2, callback, state), Service.EndGetResolvedBugCountByMonth);
+            var issue = new Issue { Title = "Resolved now", IssueTypeID = 1, StatusID = 3, Priority = 1, Severity = 1, OpenedByID = "ben", OpenedDate = DateTime.Now, ResolutionID = 1, ResolutionDate = DateTime.Now };
+
+            Assert.Equal("", Call((callback, state) => Service.BeginUpdateIssue(issue, callback, state), Service.EndUpdateIssue)[0]);
+
+            var after = Call((callback, state) => Service.BeginGetResolvedBugCountByMonth(2, callback, state), Service.EndGetResolvedBugCountByMonth);
+            Assert.Equal(new[] { resolved[0], (int.Parse(resolved[1]) + 1).ToString() }, after);
             Assert.Equal(4, Call((callback, state) => Service.BeginGetActiveBugCountByMonth(4, callback, state), Service.EndGetActiveBugCountByMonth).Count);
-            Assert.Equal("1", Call((callback, state) => Service.BeginGetResolvedBugCountByMonth(12, callback, state), Service.EndGetResolvedBugCountByMonth).Single(c => c != "0"));
             var byPriority = Call(Service.BeginGetActiveBugCountByPriority, Service.EndGetActiveBugCountByPriority);
             Assert.Equal(Call(Service.BeginGetAllUnResolvedIssues, Service.EndGetAllUnResolvedIssues).Count, byPriority.Sum(int.Parse));
         }
