@@ -110,7 +110,8 @@ namespace IssueService
 
         private string[] CountByMonth(int numberOfMonth, Func<Issue, DateTime?> date)
         {
-            DateTime thisMonth = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            DateTime today = DateTime.Today;
+            DateTime thisMonth = today.AddDays(1 - today.Day);
             List<DateTime?> dates = Query<Issue>().Select(date).ToList();
             return Enumerable.Range(0, numberOfMonth).Select(m => thisMonth.AddMonths(m - numberOfMonth + 1))
                 .Select(month => dates.Count(d => d.HasValue && d.Value.Year == month.Year && d.Value.Month == month.Month).ToString(CultureInfo.InvariantCulture))
