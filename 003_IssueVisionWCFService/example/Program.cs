@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations;
 using System.Configuration;
 using System.Linq;
 using System.ServiceModel;
@@ -38,7 +39,16 @@ namespace IssueVision.WCFService.Example
             Console.WriteLine("signed in: {0} {1}, profile reset: {2}", me.FirstName, me.LastName, Call(service.BeginGetCurrentUserProfileReset, service.EndGetCurrentUserProfileReset));
             Console.WriteLine("my issues: {0}", string.Join(", ", Call(service.BeginGetMyIssues, service.EndGetMyIssues).Select(i => i.IssueID)));
 
-            var issue = new Issue { Title = args[0], IssueTypeID = 1, StatusID = 1, PlatformID = 1, Priority = 2, Severity = 2, OpenedByID = me.Name, OpenedDate = DateTime.Now, AssignedToID = me.Name };
+            var issue = new Issue { IssueTypeID = 1, StatusID = 1, PlatformID = 1, Priority = 2, Severity = 2, OpenedByID = me.Name, OpenedDate = DateTime.Now, AssignedToID = me.Name };
+            try
+            {
+                issue.Title = args[0];
+            }
+            catch (ValidationException ex)
+            {
+                Console.WriteLine("refused: {0}", ex.Message);
+                return 1;
+            }
             var saved = Call((callback, state) => service.BeginUpdateIssue(issue, callback, state), service.EndUpdateIssue);
             Console.WriteLine("UpdateIssue: message \"{0}\", key {1}", saved[0], saved[1]);
             long key = (long)saved[1];

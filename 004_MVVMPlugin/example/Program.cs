@@ -17,16 +17,16 @@ namespace MVVMPlugin.Example
                 Console.WriteLine("usage: MVVMPlugin.Example.exe PACKAGE.xap");
                 return 2;
             }
-            AppDomain.CurrentDomain.UnhandledException += (s, e) =>
-            {
-                Console.WriteLine("AddXap failed: " + ((Exception)e.ExceptionObject).Message);
-                Environment.Exit(1);
-            };
-
             var catalog = PluginCatalogService.Instance;
             var loaded = new ManualResetEventSlim();
-            catalog.AddXap(args[0], e => loaded.Set());
+            Exception error = null;
+            catalog.AddXap(args[0], e => { error = e.Error; loaded.Set(); });
             loaded.Wait();
+            if (error != null)
+            {
+                Console.WriteLine("AddXap failed: " + error.Message);
+                return 1;
+            }
             Console.WriteLine("AddXap {0}: loaded", args[0]);
 
             object view = catalog.FindPlugin("Editor", PluginType.View);

@@ -104,11 +104,11 @@ namespace MVVMPlugin
                             // add in to the list of catalogs with plugins
                             _aggregateCatalog.Catalogs.Add(catalog);
                         }
-                        else
+                        else if (completedAction == null)
                         {
-                            // Thrown inside the download callback, not back to the AddXap caller;
-                            // completedAction registered below still receives the same event args
-                            // with the error set.
+                            // Thrown inside the download callback, not back to the AddXap caller,
+                            // only when no completedAction was given; otherwise completedAction
+                            // registered below receives the same event args with the error set.
                             throw new Exception(e.Error.Message, e.Error);
                         }
                     };

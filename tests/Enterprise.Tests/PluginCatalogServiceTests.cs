@@ -31,6 +31,15 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AddXapOfAMissingPackageCallsBackWithTheError()
+        {
+            Assert.NotNull(AddXap("Missing.xap").Error);
+
+            PluginCatalogService.Instance.RemoveXap(Package);
+            Assert.Null(PluginCatalogService.Instance.TryFindPlugin("Editor", PluginType.View));
+        }
+
+        [Fact]
         public void AddXapOfALoadedPackageCallsBackAtOnce()
         {
             AddXap(Package);
