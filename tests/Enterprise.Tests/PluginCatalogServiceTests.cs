@@ -35,8 +35,8 @@ namespace Enterprise.Tests
         {
             Assert.NotNull(AddXap("Missing.xap").Error);
 
-            PluginCatalogService.Instance.RemoveXap(Package);
-            Assert.Null(PluginCatalogService.Instance.TryFindPlugin("Editor", PluginType.View));
+            // not kept as loaded: a second call downloads again rather than calling back at once without an error
+            Assert.NotNull(AddXap("Missing.xap").Error);
         }
 
         [Fact]
