@@ -86,7 +86,7 @@ namespace MVVMPlugin
         {
             // A URI is only put into _catalogs after a successful download, so a second call made
             // while the first download is still running starts another download of the same
-            // package.
+            // package, whose catalog is dropped when it completes after the first one.
             DeploymentCatalog catalog;
             // first check if it is already in the collection.
             if (!_catalogs.TryGetValue(uri, out catalog))
@@ -99,6 +99,8 @@ namespace MVVMPlugin
                         // check if the download was successfull
                         if (e.Error == null)
                         {
+                            if (_catalogs.ContainsKey(uri))
+                                return;
                             // add the catalog to the collection
                             _catalogs.Add(uri, catalog);
                             // add in to the list of catalogs with plugins

@@ -17,6 +17,7 @@ namespace System.ComponentModel.Composition.Hosting
     {
         private readonly AggregateCatalog _catalog = new AggregateCatalog();
         private readonly Uri _uri;
+        private static readonly object Completions = new object();
 
         /// <summary>
         /// Initializes a catalog of the assemblies in the application's base directory.
@@ -38,7 +39,8 @@ namespace System.ComponentModel.Composition.Hosting
         }
 
         /// <summary>
-        /// Raised on a background thread when the package has been read, with Error set when it failed.
+        /// Raised on a background thread when the package has been read, with Error set when it failed;
+        /// for one catalog at a time, as the plug-in raises it on its one UI thread.
         /// </summary>
         public event EventHandler<AsyncCompletedEventArgs> DownloadCompleted;
 
@@ -75,7 +77,10 @@ namespace System.ComponentModel.Composition.Hosting
                 {
                     error = ex;
                 }
-                DownloadCompleted?.Invoke(this, new AsyncCompletedEventArgs(error, false, null));
+                lock (Completions)
+                {
+                    DownloadCompleted?.Invoke(this, new AsyncCompletedEventArgs(error, false, null));
+                }
             }) { IsBackground = true }.Start();
         }
     }

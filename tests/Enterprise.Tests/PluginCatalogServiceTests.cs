@@ -40,6 +40,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AddXapCalledAgainBeforeTheDownloadCompletesCallsBackBothAndAddsThePackageOnce()
+        {
+            PluginCatalogService.Instance.RemoveXap(Package);
+            AsyncCompletedEventArgs first = null;
+            var done = new ManualResetEventSlim();
+            PluginCatalogService.Instance.AddXap(Package, e => { first = e; done.Set(); });
+
+            Assert.Null(AddXap(Package).Error);
+            Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
+            Assert.Null(first.Error);
+            Assert.NotNull(PluginCatalogService.Instance.FindSharedPlugin("Editor", PluginType.ViewModel));
+        }
+
+        [Fact]
         public void AddXapOfALoadedPackageCallsBackAtOnce()
         {
             AddXap(Package);
