@@ -116,39 +116,33 @@ namespace SL.IdentityModel.Server
                 }
             }
 
+            ServiceHost host = new ServiceHost(typeof(AuthenticationService), baseAddresses);
+            ServiceEndpointCollection endpoints = host.Description.Endpoints;
+            ContractDescription contract = ContractDescription.GetContract(typeof(AuthenticationService));
+            BindingElement[] elements =
             {
-                ServiceHost host = new ServiceHost(typeof(AuthenticationService), baseAddresses);
-                ServiceEndpointCollection endpoints = host.Description.Endpoints;
-                ContractDescription contract = ContractDescription.GetContract(typeof(AuthenticationService));
-                {
-                    {
-                        BindingElement[] elements =
-                        {
-                            new BinaryMessageEncodingBindingElement(),
-                            new HttpsTransportBindingElement()
-                        };
-                        // Binary encoding over HTTPS transport; the endpoint is added by hand with
-                        // this binding rather than the default ones.
-                        endpoints.Add(new ServiceEndpoint(contract, new CustomBinding(elements), new EndpointAddress(address)));
+                new BinaryMessageEncodingBindingElement(),
+                new HttpsTransportBindingElement()
+            };
+            // Binary encoding over HTTPS transport; the endpoint is added by hand with
+            // this binding rather than the default ones.
+            endpoints.Add(new ServiceEndpoint(contract, new CustomBinding(elements), new EndpointAddress(address)));
 
-                        // Reuses a metadata behavior from configuration if present, so only
-                        // HttpsGetEnabled is forced on it.
-                        ServiceMetadataBehavior metadata = host.Description.Behaviors.Find<ServiceMetadataBehavior>();
-                        if (metadata == null)
-                        {
-                            metadata = new ServiceMetadataBehavior();
-                            metadata.HttpsGetEnabled = true;
-                            host.Description.Behaviors.Add(metadata);
-                        }
-                        else
-                        {
-                            metadata.HttpsGetEnabled = true;
-                        }
-
-                        return host;
-                    }
-                }
+            // Reuses a metadata behavior from configuration if present, so only
+            // HttpsGetEnabled is forced on it.
+            ServiceMetadataBehavior metadata = host.Description.Behaviors.Find<ServiceMetadataBehavior>();
+            if (metadata == null)
+            {
+                metadata = new ServiceMetadataBehavior();
+                metadata.HttpsGetEnabled = true;
+                host.Description.Behaviors.Add(metadata);
             }
+            else
+            {
+                metadata.HttpsGetEnabled = true;
+            }
+
+            return host;
         }
     }
 }
