@@ -27,8 +27,7 @@ namespace SL.IdentityModel.Server
             SecurityToken token = ReadXmlToken(tokenXml);
             // The application path is passed as the resource name to the claims authentication
             // manager.
-            IClaimsPrincipal principal = AuthenticateSecurityToken(HttpContext.Current.Request.ApplicationPath, token);
-            return principal;
+            return AuthenticateSecurityToken(HttpContext.Current.Request.ApplicationPath, token);
         }
 
         public void CreateLoginSession(IClaimsPrincipal principal)
